@@ -1,0 +1,105 @@
+using System;
+using System.Runtime.Serialization;
+
+
+namespace Business.Entities
+{
+    [Serializable,DataContractAttribute]
+    public class Pager
+    {
+        private int _page;
+        private int _perpage;
+        private int _itemcount;
+
+        /// <summary>
+        /// Any value below 1, including 0 or a negative number sent by a client, reads back as page
+        /// 1.
+        /// </summary>
+        [DataMemberAttribute]
+        public int page
+        {
+            get { return ((_page < 1) ? 1 : _page); }
+            set { _page = value; }
+        }
+        [DataMemberAttribute]
+        public int perpage
+        {
+            // A perpage below 1 falls back to 10, so lastpage never divides by zero.
+            get { return ((_perpage < 1) ? 10 : _perpage); }
+            set { _perpage = value; }
+        }
+
+        [DataMemberAttribute]
+        public int itemcount
+        {
+            get { return _itemcount; }
+            set { _itemcount = value; }
+        }
+        [DataMemberAttribute]
+        public int previouspage
+        {
+            get
+            {
+                return page - 1;
+            }
+        }
+        [DataMemberAttribute]
+        public int nextpage
+        {
+            get
+            {
+                // The page stops advancing only when it equals lastpage. When itemcount is 0,
+                // lastpage is 0, so this still returns page + 1.
+                return page == lastpage ? page : page + 1;
+            }
+        }
+       [DataMemberAttribute]
+        public int lastpage
+        {
+            get
+            {
+                // This rounds up so that a partly filled last page still counts. With 25 items and
+                // 10 per page, 2.5 becomes 3. When itemcount is 0, this gives 0.
+                return (int)Math.Ceiling((double)itemcount / (double)perpage);
+            }
+        }
+        [DataMemberAttribute]
+        public bool shownextlink
+        {
+            get
+            {
+                bool result = true;
+               
+                // The link is shown whenever itemcount is 0. It is hidden only when the current
+                // page is the computed last page.
+                if (itemcount > 0 && page == Math.Ceiling((double)itemcount / (double)perpage))
+                {
+                    result = false;
+                }
+                return result;
+
+            }
+        }
+        [DataMemberAttribute]
+        public bool showprevlink
+        {
+            get
+            {
+                bool result = true;
+
+                // On page 1, previouspage is 0. The clamp on page keeps it from going lower.
+                if (previouspage == 0)
+                {
+                    result = false;
+                }
+
+                return result;
+
+            }
+            
+        }
+
+      
+
+    }
+}

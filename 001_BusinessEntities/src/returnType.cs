@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+namespace Business.Entities
+{
+    /// <summary>
+    /// Tells a call whether to return one item or a list.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public enum returnType
+    {
+
+        Single,
+        List
+    }
+}

@@ -1,0 +1,26 @@
+using DBreeze;
+
+namespace DataLayer.DataStructure
+{
+    public static class DataBaseEngine
+    {
+        public static DBreezeEngine engine = null;
+        /// <summary>
+        /// Creates the engine only once; later calls keep the existing instance.
+        /// </summary>
+        public static void Start()
+        {
+            if(engine == null)
+            engine = new DBreezeEngine(DBreezeConfig.GetConfig());
+        }
+        /// <summary>
+        /// Disposes the engine but leaves the field set, so a later Start does not open a new
+        /// engine.
+        /// </summary>
+        public static void Stop()
+        {
+            if(engine != null)
+                engine.Dispose();
+        }
+    }
+}
