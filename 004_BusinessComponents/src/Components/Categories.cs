@@ -36,7 +36,7 @@ namespace Business.Components.Components
         public ResultSet<Entities.Categories> GetAllCategories()
         {
             ResultSet<Entities.Categories> _result = new ResultSet<Entities.Categories>();
-            _result.ReturnType = returnType.list;
+            _result.ReturnType = returnType.List;
             _result.LogicResult = true;
 
             try
@@ -76,7 +76,7 @@ namespace Business.Components.Components
         public ResultSet<Entities.Categories> GetCategoryById(int categoryid)
         {
             ResultSet<Entities.Categories> _result = new ResultSet<Entities.Categories>();
-            _result.ReturnType = returnType.single;
+            _result.ReturnType = returnType.Single;
             _result.LogicResult = true;
             try
             {

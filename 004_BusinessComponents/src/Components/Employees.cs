@@ -38,7 +38,7 @@ namespace Business.Components.Components
         {
             ResultSet<Entities.Employees> _result = new ResultSet<Entities.Employees>();
             _result.LogicResult = true;
-            _result.ReturnType = returnType.list;
+            _result.ReturnType = returnType.List;
             try
             {
                 using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())

@@ -6,7 +6,6 @@ using DBreeze.Transactions;
 using Business.Entities;
 using System.Linq.Expressions;
 using DataLayer.DataStructure;
-using Business.Entities.ValuesBetweenBothDatabase;
 using Business.Components.Expressions;
 using DataLayer.Base;
 using System.Collections;
@@ -49,7 +48,7 @@ namespace Business.Components.Components
             ResultSet<OrderDesc> _result = new ResultSet<OrderDesc>();
             // Starts as success; only the catch blocks set it to false.
             _result.LogicResult = true;
-            _result.ReturnType = returnType.response;
+            _result.ReturnType = returnType.List;
 
             try
             {
@@ -60,23 +59,23 @@ namespace Business.Components.Components
                 {
                     try
                     {
-                        var _categories = new List<Categories>();
+                        var _categories = new List<Entities.Categories>();
                         // A zero id means no category filter; the same default-value rule applies
                         // to product, supplier, employee and order number.
                         if (search.categoryid != default(int))
                         {
-                            _categories = DataBaseDefination.GetCategoriesRepository.GetList(DBITransaction, Tables.TABLECATEGORIES, cat => cat.Key == search.categoryid).ToList();
+                            _categories = DataBaseDefination.GetCategoriesRepository.GetList(DBITransaction, Tables.Categories, cat => cat.Key == search.categoryid).ToList();
                         }
-                        var _products = new List<Products>();
+                        var _products = new List<Entities.Products>();
                         // With a category chosen, only its products are loaded; otherwise all
                         // products are loaded and narrowed by product and supplier ids.
                         if (_categories.Count > 0)
                         {
-                            _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.TABLEPRODUCTS, pr => _categories.Any(cat => cat.CategoryID == pr.Value.Get.CategoryID)).ToList();
+                            _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.Products, pr => _categories.Any(cat => cat.CategoryID == pr.Value.Get.CategoryID)).ToList();
                         }
                         else
                         {
-                            _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.TABLEPRODUCTS).ToList();
+                            _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.Products).ToList();
                         }
                         if (search.productid != default(int))
                         {
@@ -88,17 +87,17 @@ namespace Business.Components.Components
                         }
                         var _orderdetails = new List<Order_Details>();
                         if (_products.Count > 0)
-                            _orderdetails = DataBaseDefination.GetOrderDetailsRepository.GetList(DBITransaction, Tables.TABLEORDERDETAILS, od => _products.Any(pr => pr.ProductID == od.Value.Get.ProductID)).ToList();
+                            _orderdetails = DataBaseDefination.GetOrderDetailsRepository.GetList(DBITransaction, Tables.Order_Details, od => _products.Any(pr => pr.ProductID == od.Value.Get.ProductID)).ToList();
                         var _customers = new List<Customers>();
                         // Name matching is a case-insensitive substring test against ContactName.
                         if (!string.IsNullOrEmpty(search.firstname))
-                            _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.TABLECUSTOMERS, c => c.Value.Get.ContactName.ToLower().Contains(search.firstname.ToLower())).ToList();
+                            _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.Customers, c => c.Value.Get.ContactName.ToLower().Contains(search.firstname.ToLower())).ToList();
                         else
-                            _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.TABLECUSTOMERS).ToList();
+                            _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.Customers).ToList();
                         // Conditions are collected into one predicate so the orders table is
                         // scanned once with all active filters.
-                        Expression<Func<DBreeze.DataTypes.Row<int, DBreeze.DataTypes.DbMJSON<Orders>>, bool>> predicateOrder1 = null;
-                        Expression<Func<DBreeze.DataTypes.Row<int, DBreeze.DataTypes.DbMJSON<Orders>>, bool>> predicateOrder2 = null;
+                        Expression<Func<DBreeze.DataTypes.Row<int, DBreeze.DataTypes.DbMJSON<Entities.Orders>>, bool>> predicateOrder1 = null;
+                        Expression<Func<DBreeze.DataTypes.Row<int, DBreeze.DataTypes.DbMJSON<Entities.Orders>>, bool>> predicateOrder2 = null;
                         // A name filter matching no customer leaves this list empty, so no
                         // customer condition is added and orders of every customer can match.
                         if (_customers.Count > 0)
@@ -123,7 +122,7 @@ namespace Business.Components.Components
                             predicateOrder2 = qr => qr.Value.Get.OrderID == search.orderno;
                             predicateOrder1 = predicateOrder1.And(predicateOrder2);
                         }
-                        var _orders = new List<Orders>();
+                        var _orders = new List<Entities.Orders>();
                         if (predicateOrder1 != null)
                         {
                             // Orders are read only when some order line matched a product; with no
@@ -131,7 +130,7 @@ namespace Business.Components.Components
                             // incoming value.
                             if (_orderdetails.Count > 0)
                             {
-                                IEnumerable<Orders> _res = DataBaseDefination.GetOrdersRepository.GetList(DBITransaction, Tables.TABLEORDERS, predicateOrder1.Compile());
+                                IEnumerable<Entities.Orders> _res = DataBaseDefination.GetOrdersRepository.GetList(DBITransaction, Tables.Orders, predicateOrder1.Compile());
                                 // Total count is taken before paging so the caller can work out
                                 // the number of pages; with page 1 and perpage 20,
                                 // Skip(0).Take(20).
@@ -146,7 +145,7 @@ namespace Business.Components.Components
                         {
                             if (_orderdetails.Count > 0)
                             {
-                                IEnumerable<Orders> _res = DataBaseDefination.GetOrdersRepository.GetList(DBITransaction, Tables.TABLEORDERS);
+                                IEnumerable<Entities.Orders> _res = DataBaseDefination.GetOrdersRepository.GetList(DBITransaction, Tables.Orders);
                                 pager.itemcount = _res.Count();
                                 _res = _res.Skip((pager.page - 1) * pager.perpage).Take(pager.perpage);
                                 _orders = _res.ToList();
@@ -156,13 +155,13 @@ namespace Business.Components.Components
                         // Order lines, products and customers are reloaded for just the paged
                         // orders, so the summaries hold only rows that belong to this page.
                         _orderdetails = new List<Order_Details>();
-                        _orderdetails = DataBaseDefination.GetOrderDetailsRepository.GetList(DBITransaction, Tables.TABLEORDERDETAILS, od => _orders.Any(o => o.OrderID == od.Value.Get.OrderID)).ToList();
-                        _products = new List<Products>();
-                        _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.TABLEPRODUCTS, pr => _orderdetails.Any(od => od.ProductID == pr.Key)).ToList();
+                        _orderdetails = DataBaseDefination.GetOrderDetailsRepository.GetList(DBITransaction, Tables.Order_Details, od => _orders.Any(o => o.OrderID == od.Value.Get.OrderID)).ToList();
+                        _products = new List<Entities.Products>();
+                        _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.Products, pr => _orderdetails.Any(od => od.ProductID == pr.Key)).ToList();
                         _customers = new List<Customers>();
-                        _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.TABLECUSTOMERS, cu => _orders.Any(o => o.CustomerID == cu.Key)).ToList();
-                        List<Employees> _employees = new List<Employees>();
-                        _employees = DataBaseDefination.GetEmployeesRepository.GetList(DBITransaction, Tables.TABLEEMPLOYEES, emp => _orders.Any(o => o.EmployeeID == emp.Key)).ToList();
+                        _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.Customers, cu => _orders.Any(o => o.CustomerID == cu.Key)).ToList();
+                        List<Entities.Employees> _employees = new List<Entities.Employees>();
+                        _employees = DataBaseDefination.GetEmployeesRepository.GetList(DBITransaction, Tables.Employees, emp => _orders.Any(o => o.EmployeeID == emp.Key)).ToList();
                         _result.ResultList = new List<OrderDesc>();
                         _orders.ForEach(o =>
                             {
@@ -170,7 +169,7 @@ namespace Business.Components.Components
                                 // Throws if the order's customer row is not found; the exception
                                 // is caught below and the whole result is marked failed.
                                 _OrderDesc.CustomerName = _customers.Where(cu => cu.CustomerID == o.CustomerID).FirstOrDefault().ContactName;
-                                Employees _employee = _employees.Where(emp => emp.EmployeeID == o.EmployeeID).FirstOrDefault();
+                                Entities.Employees _employee = _employees.Where(emp => emp.EmployeeID == o.EmployeeID).FirstOrDefault();
                                 // Also throws when no employee row is found for the order.
                                 _OrderDesc.EmployeeName = _employee.TitleOfCourtesy + " " + _employee.FirstName + " " + _employee.LastName;
 

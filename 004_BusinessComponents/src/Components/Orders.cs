@@ -39,7 +39,7 @@ namespace Business.Components.Components
         {
             ResultSet<Entities.OrderDesc> _result = new ResultSet<Entities.OrderDesc>();
             _result.LogicResult = true;
-            _result.ReturnType = returnType.list;
+            _result.ReturnType = returnType.List;
             List<Entities.Products> _products = new List<Entities.Products>();
             List<Entities.Order_Details> _orderdetails = new List<Entities.Order_Details>();
             List<Entities.Orders> _orders = new List<Entities.Orders>();

@@ -41,7 +41,7 @@ namespace Business.Components.Components
         {
             ResultSet<Entities.Shippers> _result = new ResultSet<Entities.Shippers>();
             _result.LogicResult = true;
-            _result.ReturnType = returnType.single;
+            _result.ReturnType = returnType.Single;
             try
             {
                 using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
@@ -81,7 +81,7 @@ namespace Business.Components.Components
         {
             ResultSet<Entities.Shippers> _result = new ResultSet<Entities.Shippers>();
             _result.LogicResult = true;
-            _result.ReturnType = returnType.list;
+            _result.ReturnType = returnType.List;
             try
             {
                 using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())

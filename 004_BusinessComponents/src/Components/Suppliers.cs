@@ -38,7 +38,7 @@ namespace Business.Components.Components
         {
             ResultSet<Entities.Suppliers> _result = new ResultSet<Entities.Suppliers>();
             _result.LogicResult = true;
-            _result.ReturnType = returnType.single;
+            _result.ReturnType = returnType.Single;
             try
             {
                 using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
@@ -80,7 +80,7 @@ namespace Business.Components.Components
         {
             ResultSet<Entities.Suppliers> _result = new ResultSet<Entities.Suppliers>();
             _result.LogicResult = true;
-            _result.ReturnType = returnType.list;
+            _result.ReturnType = returnType.List;
             try
             {
                 using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
