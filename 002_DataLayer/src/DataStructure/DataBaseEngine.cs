@@ -6,12 +6,16 @@ namespace DataLayer.DataStructure
     {
         public static DBreezeEngine engine = null;
         /// <summary>
-        /// Creates the engine only once; later calls keep the existing instance.
+        /// Creates the engine only once, and fills an empty database from the data file; later
+        /// calls keep the existing instance.
         /// </summary>
         public static void Start()
         {
             if(engine == null)
+            {
             engine = new DBreezeEngine(DBreezeConfig.GetConfig());
+            DataBaseLoader.Load(engine);
+            }
         }
         /// <summary>
         /// Disposes the engine but leaves the field set, so a later Start does not open a new
