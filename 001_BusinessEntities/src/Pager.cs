@@ -48,9 +48,9 @@ namespace Business.Entities
         {
             get
             {
-                // The page stops advancing only when it equals lastpage. When itemcount is 0,
-                // lastpage is 0, so this still returns page + 1.
-                return page == lastpage ? page : page + 1;
+                // The page stops advancing on the last page or beyond it, which includes every
+                // page of an empty list, whose lastpage is 0.
+                return page >= lastpage ? page : page + 1;
             }
         }
        [DataMemberAttribute]
@@ -70,9 +70,8 @@ namespace Business.Entities
             {
                 bool result = true;
                
-                // The link is shown whenever itemcount is 0. It is hidden only when the current
-                // page is the computed last page.
-                if (itemcount > 0 && page == Math.Ceiling((double)itemcount / (double)perpage))
+                // The link is hidden on the last page or beyond it, and so on an empty list.
+                if (page >= lastpage)
                 {
                     result = false;
                 }

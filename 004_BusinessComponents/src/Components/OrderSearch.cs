@@ -98,9 +98,9 @@ namespace Business.Components.Components
                         // scanned once with all active filters.
                         Expression<Func<DBreeze.DataTypes.Row<int, DBreeze.DataTypes.DbMJSON<Entities.Orders>>, bool>> predicateOrder1 = null;
                         Expression<Func<DBreeze.DataTypes.Row<int, DBreeze.DataTypes.DbMJSON<Entities.Orders>>, bool>> predicateOrder2 = null;
-                        // A name filter matching no customer leaves this list empty, so no
-                        // customer condition is added and orders of every customer can match.
-                        if (_customers.Count > 0)
+                        // A name given always restricts the orders to the customers it matched,
+                        // so a name that matches no customer leaves no orders.
+                        if (!string.IsNullOrEmpty(search.firstname))
                         {
                             predicateOrder2 = qr => _customers.Any(cu => cu.CustomerID == qr.Value.Get.CustomerID);
                             // The first condition is combined with a null predicate; And on null

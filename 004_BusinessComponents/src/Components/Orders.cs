@@ -98,8 +98,7 @@ namespace Business.Components.Components
                             _temp.OrderedOn = or.OrderDate;
                             _temp.OrderID = or.OrderID;
                             _temp.ProductName = _product.ProductName;
-                            // Region and country are joined with no space between them.
-                            _temp.ShippingAddress = or.ShipAddress + " " + or.ShipCity + " " + or.ShipRegion + or.ShipCountry + " " + or.ShipPostalCode;
+                            _temp.ShippingAddress = or.ShipAddress + " " + or.ShipCity + " " + or.ShipRegion + " " + or.ShipCountry + " " + or.ShipPostalCode;
                             _temp.ShippedOn = or.ShippedDate;
                             _temp.ShipVia = or.ShipVia;
                             _result.ResultList.Add(_temp);

@@ -104,7 +104,7 @@ namespace Business.Components.Components
             }
             catch (Exception exception)
             {
-                _result.LogicResult = true;
+                _result.LogicResult = false;
                 _result.LogicResultMessage = "Logical error in GetAllSupplier.";
                 LogError.Get.Log(exception, _result.LogicResultMessage);
             }

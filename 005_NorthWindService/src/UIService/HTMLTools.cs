@@ -28,8 +28,8 @@ namespace NorthWindService.UIService {
         }
 
         /// <summary>
-        /// Header cells are built into header, and the method returns the text of a fresh, empty
-        /// builder.
+        /// Header cells are built into header, then one row per product with a cell for each
+        /// header, all in one table.
         /// </summary>
         public string ProductBuilder(List<Products> products) {
             var stringBuilder = new StringBuilder();
@@ -41,8 +41,18 @@ namespace NorthWindService.UIService {
             stringBuilder.AppendFormat(Tables.headerrow, "Is Running");
             var header = stringBuilder.ToString();
             stringBuilder = new StringBuilder();
+            foreach (var product in products) {
+                var cells = new StringBuilder();
+                cells.AppendFormat(Tables.cell, product.ProductName);
+                cells.AppendFormat(Tables.cell, product.QuantityPerUnit);
+                cells.AppendFormat(Tables.cell, product.UnitPrice);
+                cells.AppendFormat(Tables.cell, product.UnitsInStock);
+                cells.AppendFormat(Tables.cell, product.UnitsOnOrder);
+                cells.AppendFormat(Tables.cell, !product.Discontinued);
+                stringBuilder.AppendFormat(Tables.row, cells);
+            }
 
-            return stringBuilder.ToString();
+            return string.Format(Tables.table, string.Format(Tables.header, header) + string.Format(Tables.tbody, stringBuilder));
         }
     }
 
