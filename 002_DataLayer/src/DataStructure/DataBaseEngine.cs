@@ -13,8 +13,8 @@ namespace DataLayer.DataStructure
         {
             if(engine == null)
             {
-            engine = new DBreezeEngine(DBreezeConfig.GetConfig());
-            DataBaseLoader.Load(engine);
+                engine = new DBreezeEngine(DBreezeConfig.GetConfig());
+                DataBaseLoader.Load(engine);
             }
         }
         /// <summary>

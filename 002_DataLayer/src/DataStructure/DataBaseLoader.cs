@@ -22,14 +22,14 @@ namespace DataLayer.DataStructure
             string dataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "App_Data", "northwind.json");
             if (!File.Exists(dataFile))
                 return;
-            JavaScriptSerializer serializer = new JavaScriptSerializer();
-            Dictionary<string, object> data = serializer.Deserialize<Dictionary<string, object>>(File.ReadAllText(dataFile));
             string[] tables = Enum.GetNames(typeof(Tables));
             using (Transaction transaction = engine.GetTransaction())
             {
                 transaction.SynchronizeTables(tables);
                 if (tables.Any(table => transaction.Count(table) > 0))
                     return;
+                JavaScriptSerializer serializer = new JavaScriptSerializer();
+                Dictionary<string, object> data = serializer.Deserialize<Dictionary<string, object>>(File.ReadAllText(dataFile));
                 Insert(serializer, data, transaction, Tables.Categories, DataBaseDefination.GetCategoriesRepository, e => e.CategoryID);
                 Insert(serializer, data, transaction, Tables.Suppliers, DataBaseDefination.GetSuppliersRepository, e => e.SupplierID);
                 Insert(serializer, data, transaction, Tables.Shippers, DataBaseDefination.GetShippersRepository, e => e.ShipperID);
