@@ -1,3 +1,6 @@
+using System.IO;
+using System.Runtime.Serialization;
+using System.Text;
 using Business.Entities;
 using Xunit;
 
@@ -41,6 +44,17 @@ namespace NorthWindService.Tests
             var beyond = new Pager { page = 5, perpage = 10, itemcount = 25 };
             Assert.Equal(5, beyond.nextpage);
             Assert.False(beyond.shownextlink);
+        }
+
+        [Fact]
+        public void APagedResultSerializesAsADataContract()
+        {
+            var result = new ResultSet<Pager> { Result = new Pager { page = 2, itemcount = 25 }, ReturnType = returnType.Single };
+            var stream = new MemoryStream();
+            new DataContractSerializer(typeof(ResultSet<Pager>)).WriteObject(stream, result);
+            var xml = Encoding.UTF8.GetString(stream.ToArray());
+            Assert.Contains("lastpage>3<", xml);
+            Assert.Contains("ReturnType>Single<", xml);
         }
     }
 }

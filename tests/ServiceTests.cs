@@ -22,6 +22,20 @@ namespace NorthWindService.Tests
             return JArray.Parse(json).Select(o => (int)o["OrderID"]).ToArray();
         }
 
+        private string WithoutEngine(System.Func<string> call)
+        {
+            var engine = DataBaseEngine.engine;
+            DataBaseEngine.engine = null;
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                DataBaseEngine.engine = engine;
+            }
+        }
+
         private int[] Search(int pageno, int categoryid = 0, int productid = 0, int supplierid = 0, int employeeid = 0, int orderno = 0, string firstname = null)
         {
             var search = new ordersearchparam { categoryid = categoryid, productid = productid, supplierid = supplierid, employeeid = employeeid, orderno = orderno, firstname = firstname };
@@ -115,6 +129,7 @@ namespace NorthWindService.Tests
             var lists = Parts(service.GetSearchOrderDropDownValues()).Select(JArray.Parse).ToArray();
             Assert.Equal(new[] { 8, 3, 17, 9 }, lists.Select(list => list.Count));
             Assert.Equal("Speedy Express", (string)lists[1][0]["CompanyName"]);
+            Assert.Equal("^^^", WithoutEngine(service.GetSearchOrderDropDownValues));
         }
 
         [Fact]
@@ -140,6 +155,7 @@ namespace NorthWindService.Tests
             Assert.Equal(new[] { 10643 }, Search(1, firstname: "mARIa"));
             Assert.Equal(new[] { 10257, 10260, 10261 }, Search(1, categoryid: 1, employeeid: 4));
             Assert.Empty(Search(1, firstname: "nobody"));
+            Assert.Empty(Search(1, categoryid: 99));
         }
 
         [Fact]
@@ -151,16 +167,7 @@ namespace NorthWindService.Tests
         [Fact]
         public void GetAllSuplliersAnswersZeroWhenTheReadFails()
         {
-            var engine = DataBaseEngine.engine;
-            DataBaseEngine.engine = null;
-            try
-            {
-                Assert.Equal("0", service.GetAllSuplliers());
-            }
-            finally
-            {
-                DataBaseEngine.engine = engine;
-            }
+            Assert.Equal("0", WithoutEngine(service.GetAllSuplliers));
         }
 
         [Fact]

@@ -42,6 +42,7 @@ namespace Business.Entities
             {
                 return page - 1;
             }
+            private set { }
         }
         [DataMemberAttribute]
         public int nextpage
@@ -52,6 +53,7 @@ namespace Business.Entities
                 // page of an empty list, whose lastpage is 0.
                 return page >= lastpage ? page : page + 1;
             }
+            private set { }
         }
        [DataMemberAttribute]
         public int lastpage
@@ -62,6 +64,7 @@ namespace Business.Entities
                 // 10 per page, 2.5 becomes 3. When itemcount is 0, this gives 0.
                 return (int)Math.Ceiling((double)itemcount / (double)perpage);
             }
+            private set { }
         }
         [DataMemberAttribute]
         public bool shownextlink
@@ -78,6 +81,7 @@ namespace Business.Entities
                 return result;
 
             }
+            private set { }
         }
         [DataMemberAttribute]
         public bool showprevlink
@@ -95,6 +99,7 @@ namespace Business.Entities
                 return result;
 
             }
+            private set { }
             
         }
 

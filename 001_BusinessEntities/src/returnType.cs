@@ -11,7 +11,9 @@ namespace Business.Entities
     public enum returnType
     {
 
+        [EnumMember]
         Single,
+        [EnumMember]
         List
     }
 }

@@ -165,7 +165,7 @@ namespace NorthWindService {
                 if (categories.LogicResult) 
                     serializerString.Append(JsonConvert.SerializeObject(categories.ResultList));
                 else
-                    serializerString.Append("^");
+                    serializerString.Append(string.Empty);
                 var shippers = Factory.GetShippers.GetAllShippers();
                 if (shippers.LogicResult)
                     serializerString.Append("^" + JsonConvert.SerializeObject(shippers.ResultList));

@@ -18,13 +18,15 @@ namespace DataLayer.DataStructure
             }
         }
         /// <summary>
-        /// Disposes the engine but leaves the field set, so a later Start does not open a new
-        /// engine.
+        /// Disposes the engine and clears the field, so a later Start opens a new engine.
         /// </summary>
         public static void Stop()
         {
             if(engine != null)
+            {
                 engine.Dispose();
+                engine = null;
+            }
         }
     }
 }

@@ -69,7 +69,7 @@ namespace Business.Components.Components
                         var _products = new List<Entities.Products>();
                         // With a category chosen, only its products are loaded; otherwise all
                         // products are loaded and narrowed by product and supplier ids.
-                        if (_categories.Count > 0)
+                        if (search.categoryid != default(int))
                         {
                             _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.Products, pr => _categories.Any(cat => cat.CategoryID == pr.Value.Get.CategoryID)).ToList();
                         }
