@@ -1,11 +1,11 @@
 #!/usr/bin/env bash
-# Builds the service, then serves 005_NorthWindService with Debian's fastcgi-mono-server4 behind
+# Builds the service, then serves NorthWindService with Debian's fastcgi-mono-server4 behind
 # Debian's nginx on 127.0.0.1:PORT (first argument, else $PORT, else 8080) until it is stopped.
 set -eu
 cd "$(dirname "$0")"
 port=${1:-${PORT:-8080}}
 fastcgi_port=$((port + 1))
-dotnet build 005_NorthWindService -nologo -v q
+dotnet build NorthWindService -nologo -v q
 run=$(mktemp -d)
 cat > "$run/nginx.conf" <<CONF
 pid $run/nginx.pid;
@@ -20,7 +20,7 @@ http {
     scgi_temp_path $run/scgi;
     server {
         listen 127.0.0.1:$port;
-        root $PWD/005_NorthWindService;
+        root $PWD/NorthWindService;
         location / {
             include /etc/nginx/fastcgi_params;
             fastcgi_param PATH_INFO "";
@@ -30,7 +30,7 @@ http {
     }
 }
 CONF
-fastcgi-mono-server4 /applications=/:"$PWD/005_NorthWindService" /socket=tcp:127.0.0.1:$fastcgi_port &
+fastcgi-mono-server4 /applications=/:"$PWD/NorthWindService" /socket=tcp:127.0.0.1:$fastcgi_port &
 fastcgi=$!
 nginx -c "$run/nginx.conf" -g 'daemon off;' &
 web=$!
