@@ -62,7 +62,7 @@ namespace Business.Entities
             {
                 // This rounds up so that a partly filled last page still counts. With 25 items and
                 // 10 per page, 2.5 becomes 3. When itemcount is 0, this gives 0.
-                return (int)Math.Ceiling((double)itemcount / (double)perpage);
+                return (int)Math.Ceiling((double)itemcount / perpage);
             }
             private set { }
         }

@@ -214,20 +214,18 @@ namespace NorthWindService {
 
         [WebMethod]
         public string GetAllSuplliers() {
-            var serilaizerString = new StringBuilder();
+            var serializerString = new StringBuilder();
             try {
-                // This method writes the LORVELIX namespace in full, which names the same Factory
-                // used elsewhere through the using directive.
-                var suppliers = LORVELIX.Factory.GetSuppliers.GetAllSupplier();
+                var suppliers = Factory.GetSuppliers.GetAllSupplier();
                 if (suppliers.LogicResult)
-                    serilaizerString.Append(JsonConvert.SerializeObject(suppliers.ResultList));
+                    serializerString.Append(JsonConvert.SerializeObject(suppliers.ResultList));
                 else
-                    serilaizerString.Append("0");
+                    serializerString.Append("0");
             }catch(Exception ex) {
-                serilaizerString.Append("0");
+                serializerString.Append("0");
                 LogError.Get.Log(ex, "There was service error in GetAllSuppliers.");
             }
-            return serilaizerString.ToString();
+            return serializerString.ToString();
         }
     }
 }

@@ -154,14 +154,10 @@ namespace Business.Components.Components
 
                         // Order lines, products and customers are reloaded for just the paged
                         // orders, so the summaries hold only rows that belong to this page.
-                        _orderdetails = new List<Order_Details>();
                         _orderdetails = DataBaseDefination.GetOrderDetailsRepository.GetList(DBITransaction, Tables.Order_Details, od => _orders.Any(o => o.OrderID == od.Value.Get.OrderID)).ToList();
-                        _products = new List<Entities.Products>();
                         _products = DataBaseDefination.GetProductsRepository.GetList(DBITransaction, Tables.Products, pr => _orderdetails.Any(od => od.ProductID == pr.Key)).ToList();
-                        _customers = new List<Customers>();
                         _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.Customers, cu => _orders.Any(o => o.CustomerID == cu.Key)).ToList();
-                        List<Entities.Employees> _employees = new List<Entities.Employees>();
-                        _employees = DataBaseDefination.GetEmployeesRepository.GetList(DBITransaction, Tables.Employees, emp => _orders.Any(o => o.EmployeeID == emp.Key)).ToList();
+                        List<Entities.Employees> _employees = DataBaseDefination.GetEmployeesRepository.GetList(DBITransaction, Tables.Employees, emp => _orders.Any(o => o.EmployeeID == emp.Key)).ToList();
                         _result.ResultList = new List<OrderDesc>();
                         _orders.ForEach(o =>
                             {

@@ -41,13 +41,13 @@ namespace DataLayer.Base
         /// commit, which the caller must do. Any failure is wrapped, and entries written before the
         /// failure stay pending in the transaction.
         /// </summary>
-        public void Insert(Dictionary<K, E> entites, Transaction transaction, Tables table)
+        public void Insert(Dictionary<K, E> entities, Transaction transaction, Tables table)
         {
             try
             {
-                foreach (K key in entites.Keys)
+                foreach (K key in entities.Keys)
                 {
-                    transaction.Insert<K, DbMJSON<E>>(table.ToString(), key, (DbMJSON<E>)entites[key]);
+                    transaction.Insert<K, DbMJSON<E>>(table.ToString(), key, entities[key]);
                 }
             }
             catch (Exception ex)
@@ -78,12 +78,12 @@ namespace DataLayer.Base
 
         public IEnumerable<E> GetList(Transaction transaction, Tables table)
         {
-            return GetList(transaction, table, (Func<Row<K, DbMJSON<E>>, bool>)null, (Func<IEnumerable<Row<K, DbMJSON<E>>>, IOrderedEnumerable<Row<K, DbMJSON<E>>>>)null);
+            return GetList(transaction, table, null, null);
         }
 
         public IEnumerable<E> GetList(Transaction transaction, Tables table, Func<Row<K, DbMJSON<E>>, bool> predicate)
         {
-            return GetList(transaction, table, predicate, (Func<IEnumerable<Row<K, DbMJSON<E>>>, IOrderedEnumerable<Row<K, DbMJSON<E>>>>)null);
+            return GetList(transaction, table, predicate, null);
         }
 
         /// <summary>
@@ -93,7 +93,6 @@ namespace DataLayer.Base
         /// </summary>
         public IEnumerable<E> GetList(Transaction transaction, Tables table, Func<Row<K, DbMJSON<E>>,bool> predicate, Func<IEnumerable<Row<K, DbMJSON<E>>>, IOrderedEnumerable<Row<K, DbMJSON<E>>>> orderby)
         {
-            IEnumerable<E> entities = null;
             IEnumerable<Row<K, DbMJSON<E>>> entityRows = null;
 
             if ((predicate != null) && (orderby != null))
@@ -109,9 +108,7 @@ namespace DataLayer.Base
                 entityRows = transaction.SelectForward<K, DbMJSON<E>>(table.ToString());
 
             // Deserializes each row's JSON into an entity.
-            entities = entityRows.Select(qr => qr.Value.Get);
-
-            return entities;
+            return entityRows.Select(qr => qr.Value.Get);
         }
 
     }

@@ -43,7 +43,7 @@ namespace DataLayer.DataStructure
             {
                 backupSettings.BackupFolderName = backupFolder;
                 // A negative interval throws an OverflowException here.
-                backupSettings.IncrementalBackupFileIntervalMin = uint.Parse(backupinterval.ToString());
+                backupSettings.IncrementalBackupFileIntervalMin = Convert.ToUInt32(backupinterval);
             }
             // When backup is off, a Backup object with default settings is still assigned.
             config.Backup = backupSettings;
