@@ -37,12 +37,7 @@ namespace Business.Entities
             get { return _CompanyName; }
             set { _CompanyName = value; }
         }
-        /// <summary>
-        /// This attribute belongs to ContactName even with the blank line below it. Moving or
-        /// removing it would drop ContactName from the contract.
-        /// </summary>
         [DataMemberAttribute]
-
         public string ContactName
         {
             get { return _ContactName; }

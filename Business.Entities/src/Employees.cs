@@ -83,12 +83,7 @@ namespace Business.Entities
             get { return _HireDate; }
             set { _HireDate = value; }
         }
-        /// <summary>
-        /// This attribute belongs to Address despite the blank line below it. Deleting it would
-        /// silently drop Address from the contract.
-        /// </summary>
         [DataMemberAttribute]
-
         public string Address
         {
             get { return _Address; }
