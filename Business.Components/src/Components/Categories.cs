@@ -41,7 +41,7 @@ namespace Business.Components.Components
 
             try
             {
-                using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
+                using (DBreeze.Transactions.Transaction _transaction = DataBaseEngine.engine.GetTransaction())
                 {
                     try
                     {
@@ -80,7 +80,7 @@ namespace Business.Components.Components
             _result.LogicResult = true;
             try
             {
-                using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
+                using (DBreeze.Transactions.Transaction _transaction = DataBaseEngine.engine.GetTransaction())
                 {
                     try
                     {

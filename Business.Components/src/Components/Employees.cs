@@ -41,7 +41,7 @@ namespace Business.Components.Components
             _result.ReturnType = returnType.List;
             try
             {
-                using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
+                using (DBreeze.Transactions.Transaction _transaction = DataBaseEngine.engine.GetTransaction())
                 {
                         // ToList forces the read while the transaction is still open.
                         _result.ResultList = DataBaseDefination.GetEmployeesRepository.GetList(_transaction, Tables.Employees).ToList<Entities.Employees>();

@@ -48,7 +48,7 @@ namespace Business.Components.Components
             _result.ResultList = new List<OrderDesc>();
             try
             {
-                using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
+                using (DBreeze.Transactions.Transaction _transaction = DataBaseEngine.engine.GetTransaction())
                 {
                     try
                     {

@@ -41,7 +41,7 @@ namespace Business.Components.Components
             _result.ReturnType = returnType.Single;
             try
             {
-                using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
+                using (DBreeze.Transactions.Transaction _transaction = DataBaseEngine.engine.GetTransaction())
                 {
                     try
                     {
@@ -83,7 +83,7 @@ namespace Business.Components.Components
             _result.ReturnType = returnType.List;
             try
             {
-                using (DBreeze.Transactions.Transaction _transaction = DataLayer.DataStructure.DataBaseEngine.engine.GetTransaction())
+                using (DBreeze.Transactions.Transaction _transaction = DataBaseEngine.engine.GetTransaction())
                 {
                     try
                     {
