@@ -164,8 +164,6 @@ namespace NorthWindService {
                 var categories = Factory.GetCategories.GetAllCategories();
                 if (categories.LogicResult) 
                     serializerString.Append(JsonConvert.SerializeObject(categories.ResultList));
-                else
-                    serializerString.Append(string.Empty);
                 var shippers = Factory.GetShippers.GetAllShippers();
                 if (shippers.LogicResult)
                     serializerString.Append("^" + JsonConvert.SerializeObject(shippers.ResultList));

@@ -66,7 +66,7 @@ namespace Business.Components.Components
                         {
                             _categories = DataBaseDefination.GetCategoriesRepository.GetList(DBITransaction, Tables.Categories, cat => cat.Key == search.categoryid).ToList();
                         }
-                        var _products = new List<Entities.Products>();
+                        List<Entities.Products> _products;
                         // With a category chosen, only its products are loaded; otherwise all
                         // products are loaded and narrowed by product and supplier ids.
                         if (search.categoryid != default(int))
@@ -88,7 +88,7 @@ namespace Business.Components.Components
                         var _orderdetails = new List<Order_Details>();
                         if (_products.Count > 0)
                             _orderdetails = DataBaseDefination.GetOrderDetailsRepository.GetList(DBITransaction, Tables.Order_Details, od => _products.Any(pr => pr.ProductID == od.Value.Get.ProductID)).ToList();
-                        var _customers = new List<Customers>();
+                        List<Customers> _customers;
                         // Name matching is a case-insensitive substring test against ContactName.
                         if (!string.IsNullOrEmpty(search.firstname))
                             _customers = DataBaseDefination.GetCustomersRepository.GetList(DBITransaction, Tables.Customers, c => c.Value.Get.ContactName.ToLower().Contains(search.firstname.ToLower())).ToList();
